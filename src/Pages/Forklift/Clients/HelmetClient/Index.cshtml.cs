@@ -1,7 +1,6 @@
 using Zalvotia.Ics.Helmet.Enums;
 using Microsoft.AspNetCore.Mvc;
 using System.Threading.Tasks;
-using Volo.Abp.AspNetCore.Mvc.UI.Widgets;
 
 namespace Zalvotia.Ics.Helmet.Web.Pages.Forklift.Clients.HelmetClient;
 

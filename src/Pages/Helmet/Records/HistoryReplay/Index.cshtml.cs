@@ -1,4 +1,3 @@
-using Zalvotia.Ics.Helmet.Auth;
 using Zalvotia.Ics.Helmet.Clients;
 using Zalvotia.Ics.Helmet.Clients.Dtos;
 using Zalvotia.Ics.Helmet.Enums;
