@@ -50,7 +50,7 @@ namespace Zalvotia.Ics.Helmet.Web.Pages.Alarms.HelmetAlarmRecord
             // AutoMapper needs a map configured from the view model to the create/update DTO, or
             // this call throws at runtime.
             var input = ObjectMapper.Map<CreateEditHelmetAlarmRecordViewModel, CreateUpdateHelmetAlarmRecordDto>(ViewModel);
-            
+            await _service.CreateAsync(input);
             #endregion
 
             // Responds with 204 and no body, so the dialog can close without rendering a page.

@@ -69,7 +69,7 @@ namespace Zalvotia.Ics.Helmet.Web.Pages.Alarms.HelmetAlarmRecord
             #region ##Post
             // The record key is posted back in the hidden Id field, bound next to ViewModel.
             var input = ObjectMapper.Map<CreateEditHelmetAlarmRecordViewModel, CreateUpdateHelmetAlarmRecordDto>(ViewModel);
-            
+            await _service.UpdateAsync(Id, input);
             #endregion
 
             // Responds with 204 and no body, so the dialog closes without content.
