@@ -16,12 +16,14 @@ public class HelmetFactory : WebApplicationFactory<Program>
         builder.UseSetting("ConnectionStrings:Default", $"Data Source={_database}");
 
     /// <summary>
-    /// Gets the dialog at url and posts its form there with the antiforgery token and the given fields.
+    /// Gets the dialog at url and posts its form there: its hidden inputs, with the antiforgery token, and the given fields.
     /// </summary>
     public static async Task<HttpResponseMessage> PostDialogAsync(HttpClient client, string url, Dictionary<string, string> fields)
     {
-        var html = await client.GetStringAsync(url);
-        fields["__RequestVerificationToken"] = Regex.Match(html, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+        foreach (Match input in Regex.Matches(await client.GetStringAsync(url), "<input ([^>]*type=\"hidden\"[^>]*)>"))
+        {
+            fields.TryAdd(Regex.Match(input.Value, "name=\"([^\"]+)\"").Groups[1].Value, Regex.Match(input.Value, "value=\"([^\"]*)\"").Groups[1].Value);
+        }
         return await client.PostAsync(url, new FormUrlEncodedContent(fields));
     }
 
