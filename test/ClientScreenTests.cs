@@ -1,5 +1,3 @@
-using System.Net.Http.Json;
-using System.Text.Json.Nodes;
 using static Zalvotia.Ics.Helmet.Tests.HelmetFactory;
 
 namespace Zalvotia.Ics.Helmet.Tests;
@@ -7,8 +5,6 @@ namespace Zalvotia.Ics.Helmet.Tests;
 public class ClientScreenTests(HelmetFactory factory) : IClassFixture<HelmetFactory>
 {
     private readonly HttpClient _client = factory.CreateClient();
-
-    private async Task<JsonArray> ItemsAsync(string url) => (JsonArray)(await _client.GetFromJsonAsync<JsonObject>(url))!["items"];
 
     [Theory]
     [InlineData("/Clients/HelmetClient", "Helmet", "Forklift")]
@@ -19,15 +15,15 @@ public class ClientScreenTests(HelmetFactory factory) : IClassFixture<HelmetFact
         Assert.Equal(204, (int)(await PostDialogAsync(_client, $"{pages}/CreateModal?ClientType={type}",
             new() { ["ViewModel.Code"] = code })).StatusCode);
 
-        var created = Assert.Single(await ItemsAsync($"/api/helmet/helmet-client?clientType={type}"), c => (string)c["code"] == code);
-        Assert.DoesNotContain(await ItemsAsync($"/api/helmet/helmet-client?clientType={otherType}"), c => (string)c["code"] == code);
+        var created = Assert.Single(await ItemsAsync(_client, $"/api/helmet/helmet-client?clientType={type}"), c => (string)c["code"] == code);
+        Assert.DoesNotContain(await ItemsAsync(_client, $"/api/helmet/helmet-client?clientType={otherType}"), c => (string)c["code"] == code);
         Assert.Null(created["settingId"]);
 
         var settingId = Guid.NewGuid().ToString();
         await PostDialogAsync(_client, $"{pages}/EditModal?Id={created["id"]}",
             new() { ["ViewModel.Code"] = code, ["ViewModel.Name"] = "edited", ["ViewModel.SettingId"] = settingId });
 
-        var edited = Assert.Single(await ItemsAsync($"/api/helmet/helmet-client?clientType={type}"), c => (string)c["code"] == code);
+        var edited = Assert.Single(await ItemsAsync(_client, $"/api/helmet/helmet-client?clientType={type}"), c => (string)c["code"] == code);
         Assert.Equal(("edited", settingId), ((string)edited["name"], (string)edited["settingId"]));
     }
 
@@ -37,20 +33,20 @@ public class ClientScreenTests(HelmetFactory factory) : IClassFixture<HelmetFact
         const string group = "3f1c2b7e-0000-4000-8000-000000000003";
         await PostDialogAsync(_client, "/Clients/HelmetClientSetting/CreateModal",
             new() { ["ViewModel.Name"] = "Night", ["ViewModel.Interval"] = "30", ["ViewModel.MessageGroupId"] = group });
-        var id = (await ItemsAsync("/api/helmet/helmet-client-setting")).Single(s => (string)s["name"] == "Night")["id"];
+        var id = (await ItemsAsync(_client, "/api/helmet/helmet-client-setting")).Single(s => (string)s["name"] == "Night")["id"];
 
         Assert.Contains($"<option value=\"{group}\">", await _client.GetStringAsync($"/Clients/HelmetClientSetting/EditModal?Id={id}"));
         Assert.Contains(">Night<", await _client.GetStringAsync("/Clients/HelmetClient/CreateModal?ClientType=Helmet"));
 
         await PostDialogAsync(_client, $"/Clients/HelmetClientSetting/EditModal?Id={id}",
             new() { ["ViewModel.Name"] = "Night", ["ViewModel.Interval"] = "45", ["ViewModel.MessageGroupId"] = group });
-        Assert.Equal(45, (int)(await ItemsAsync("/api/helmet/helmet-client-setting")).Single(s => (string)s["name"] == "Night")["interval"]);
+        Assert.Equal(45, (int)(await ItemsAsync(_client, "/api/helmet/helmet-client-setting")).Single(s => (string)s["name"] == "Night")["interval"]);
     }
 
     [Fact]
     public async Task Message_center_groups_are_filtered_by_name_and_cut_to_the_page_size()
     {
-        Assert.Equal(["Night shift"], (await ItemsAsync("/api/ics/message-center/message-center-group?filter=NIGHT")).Select(g => (string)g["name"]));
-        Assert.Equal(2, (await ItemsAsync("/api/ics/message-center/message-center-group?maxResultCount=2")).Count);
+        Assert.Equal(["Night shift"], (await ItemsAsync(_client, "/api/ics/message-center/message-center-group?filter=NIGHT")).Select(g => (string)g["name"]));
+        Assert.Equal(2, (await ItemsAsync(_client, "/api/ics/message-center/message-center-group?maxResultCount=2")).Count);
     }
 }

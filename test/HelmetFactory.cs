@@ -1,3 +1,5 @@
+using System.Net.Http.Json;
+using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
@@ -26,6 +28,9 @@ public class HelmetFactory : WebApplicationFactory<Program>
         }
         return await client.PostAsync(url, new FormUrlEncodedContent(fields));
     }
+
+    public static async Task<JsonArray> ItemsAsync(HttpClient client, string url) =>
+        (JsonArray)(await client.GetFromJsonAsync<JsonObject>(url))!["items"];
 
     public override async ValueTask DisposeAsync()
     {
