@@ -1,4 +1,3 @@
-using Microsoft.Extensions.DependencyInjection;
 using Zalvotia.Ics.Helmet.Clients;
 using Zalvotia.Ics.Helmet.Clients.Dtos;
 using Zalvotia.Ics.Helmet.Enums;
@@ -12,7 +11,7 @@ public class AreaAlarmScreenTests(HelmetFactory factory) : IClassFixture<HelmetF
 
     private async Task AddClientsAsync()
     {
-        var clients = factory.Services.CreateScope().ServiceProvider.GetRequiredService<IHelmetClientAppService>();
+        var clients = factory.Service<IHelmetClientAppService>();
         await clients.CreateAsync(new CreateUpdateHelmetClientDto { Name = "Helmet one", ClientType = HelmetClientType.Helmet });
         await clients.CreateAsync(new CreateUpdateHelmetClientDto { Name = "Forklift one", ClientType = HelmetClientType.Forklift });
     }

@@ -4,6 +4,7 @@ using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Data.Sqlite;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace Zalvotia.Ics.Helmet.Tests;
 
@@ -16,6 +17,11 @@ public class HelmetFactory : WebApplicationFactory<Program>
 
     protected override void ConfigureWebHost(IWebHostBuilder builder) =>
         builder.UseSetting("ConnectionStrings:Default", $"Data Source={_database}");
+
+    /// <summary>
+    /// A service of the host, as the pages get it.
+    /// </summary>
+    public T Service<T>() => Services.CreateScope().ServiceProvider.GetRequiredService<T>();
 
     /// <summary>
     /// Gets the dialog at url and posts its form there: its hidden inputs, with the antiforgery token, and the given fields.

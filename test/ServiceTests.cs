@@ -1,5 +1,4 @@
 using System.Net.Http.Json;
-using Microsoft.Extensions.DependencyInjection;
 using Zalvotia.Ics.Helmet.Alarms;
 using Zalvotia.Ics.Helmet.Alarms.Dtos;
 using Zalvotia.Ics.Helmet.Areas;
@@ -12,12 +11,10 @@ namespace Zalvotia.Ics.Helmet.Tests;
 
 public class ServiceTests(HelmetFactory factory) : IClassFixture<HelmetFactory>
 {
-    private T Service<T>() => factory.Services.CreateScope().ServiceProvider.GetRequiredService<T>();
-
     [Fact]
     public async Task Clients_list_by_type_or_all_and_an_update_changes_that_client_only()
     {
-        var clients = Service<IHelmetClientAppService>();
+        var clients = factory.Service<IHelmetClientAppService>();
         var helmet = await clients.CreateAsync(new CreateUpdateHelmetClientDto { Code = "H1", ClientType = HelmetClientType.Helmet });
         var forklift = await clients.CreateAsync(new CreateUpdateHelmetClientDto { Code = "F1", ClientType = HelmetClientType.Forklift });
 
@@ -36,7 +33,7 @@ public class ServiceTests(HelmetFactory factory) : IClassFixture<HelmetFactory>
     public async Task Max_index_is_zero_with_no_area_then_the_largest_stored()
     {
         await using var empty = new HelmetFactory();
-        var areas = empty.Services.CreateScope().ServiceProvider.GetRequiredService<IHelmetAreaAppService>();
+        var areas = empty.Service<IHelmetAreaAppService>();
         Assert.Equal(0, await areas.GetMaxIndexAsynx());
 
         await areas.CreateAsync(new CreateUpdateHelmetAreaDto { Name = "A", Index = 4 });
@@ -48,7 +45,7 @@ public class ServiceTests(HelmetFactory factory) : IClassFixture<HelmetFactory>
     [Fact]
     public async Task Alarm_records_list_within_the_window_edges_included_and_by_client()
     {
-        var records = Service<IHelmetAlarmRecordAppService>();
+        var records = factory.Service<IHelmetAlarmRecordAppService>();
         DateTime start = new(2026, 3, 1), end = new(2026, 3, 7, 23, 59, 59);
         Guid one = Guid.NewGuid(), other = Guid.NewGuid();
         foreach (var (time, client, deviceNo) in new[] { (start.AddSeconds(-1), one, "before"), (start, one, "start"), (end, other, "end"), (end.AddSeconds(1), one, "after") })
