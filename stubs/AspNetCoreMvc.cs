@@ -91,8 +91,14 @@ namespace Volo.Abp.AspNetCore.Mvc.Localization
         public LocalizedString this[string name] =>
             new(name, texts.GetValueOrDefault(name, name), !texts.ContainsKey(name));
 
-        public LocalizedString this[string name, params object[] arguments] =>
-            new(name, string.Format(this[name].Value, arguments), !texts.ContainsKey(name));
+        public LocalizedString this[string name, params object[] arguments]
+        {
+            get
+            {
+                var text = this[name];
+                return new(name, string.Format(text.Value, arguments), text.ResourceNotFound);
+            }
+        }
 
         public IEnumerable<LocalizedString> GetAllStrings(bool includeParentCultures) =>
             texts.Select(text => new LocalizedString(text.Key, text.Value));
