@@ -8,10 +8,11 @@ public class ClientScreenTests(HelmetFactory factory) : IClassFixture<HelmetFact
 
     [Theory]
     [InlineData("/Clients/HelmetClient", "Helmet", "Forklift")]
+    [InlineData("/Clients/HelmetClient", "Forklift", "Helmet")]
     [InlineData("/Forklift/Clients/HelmetClient", "Forklift", "Helmet")]
     public async Task A_client_saved_in_the_dialog_is_listed_for_its_type_only_and_edited_by_id(string pages, string type, string otherType)
     {
-        var code = $"{type}-dialog";
+        var code = $"{type}{pages}";
         Assert.Equal(204, (int)(await PostDialogAsync(_client, $"{pages}/CreateModal?ClientType={type}",
             new() { ["ViewModel.Code"] = code })).StatusCode);
 

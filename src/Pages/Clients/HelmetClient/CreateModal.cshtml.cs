@@ -39,6 +39,7 @@ public class CreateModalModel : HelmetClientPageModel
 
     public virtual async Task<IActionResult> OnPostAsync()
     {
+        ViewModel.ClientType = ClientType;
         // Maps the bound form to a create DTO. The empty response afterwards tells the modal it
         // succeeded.
         var dto = ObjectMapper.Map<CreateEditHelmetClientViewModel, CreateUpdateHelmetClientDto>(ViewModel);

@@ -37,6 +37,7 @@ public class CreateModalModel : HelmetClientPageModel
     }
     public virtual async Task<IActionResult> OnPostAsync()
     {
+        ViewModel.ClientType = ClientType;
         var dto = ObjectMapper.Map<ViewModels.CreateEditForkliftClientViewModel, CreateUpdateHelmetClientDto>(ViewModel);
         await _service.CreateAsync(dto);
         // NoContent signals success to the modal script.
