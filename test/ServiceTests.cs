@@ -34,12 +34,12 @@ public class ServiceTests(HelmetFactory factory) : IClassFixture<HelmetFactory>
     {
         await using var empty = new HelmetFactory();
         var areas = empty.Service<IHelmetAreaAppService>();
-        Assert.Equal(0, await areas.GetMaxIndexAsynx());
+        Assert.Equal(0, await areas.GetMaxIndexAsync());
 
         await areas.CreateAsync(new CreateUpdateHelmetAreaDto { Name = "A", Index = 4 });
         await areas.CreateAsync(new CreateUpdateHelmetAreaDto { Name = "B", Index = 2 });
 
-        Assert.Equal(4, await areas.GetMaxIndexAsynx());
+        Assert.Equal(4, await areas.GetMaxIndexAsync());
     }
 
     [Fact]

@@ -14,7 +14,7 @@ public interface IHelmetAreaAppService : IHelmetCrudAppService<HelmetAreaDto, Cr
     /// <summary>
     /// The largest Index stored, or 0 when there is no area.
     /// </summary>
-    Task<int> GetMaxIndexAsynx();
+    Task<int> GetMaxIndexAsync();
 }
 
 public class HelmetAreaAppService(HelmetDbContext dbContext, IMapper mapper)
@@ -23,5 +23,5 @@ public class HelmetAreaAppService(HelmetDbContext dbContext, IMapper mapper)
 {
     public Task<ListResultDto<HelmetAreaDto>> GetAllListAsync() => ListAsync(Query);
 
-    public async Task<int> GetMaxIndexAsynx() => await Query.MaxAsync(area => (int?)area.Index) ?? 0;
+    public async Task<int> GetMaxIndexAsync() => await Query.MaxAsync(area => (int?)area.Index) ?? 0;
 }

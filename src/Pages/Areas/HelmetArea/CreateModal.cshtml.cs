@@ -26,7 +26,7 @@ public class CreateModalModel : HelmetPageModel
         ViewModel.Shape = 1;
         // Suggests the next free index; for example, a current maximum of 4 gives 5. The user can
         // still change it.
-        ViewModel.Index = await _service.GetMaxIndexAsynx() + 1;
+        ViewModel.Index = await _service.GetMaxIndexAsync() + 1;
     }
 
     public virtual async Task<IActionResult> OnPostAsync()

@@ -16,16 +16,16 @@ public abstract class HelmetClientPageModel : HelmetPageModel
     public ViewModels.CreateEditForkliftClientViewModel ViewModel { get; set; }
     [BindProperty]
     public List<SelectListItem> SettingList { get; set; }
-    private IHelmetClientSettingAppService _clientSettingSerive;
+    private IHelmetClientSettingAppService _clientSettingService;
     /// <summary>
     /// The settings service is resolved on first use, so subclasses don't need it in their
     /// constructors.
     /// </summary>
-    protected IHelmetClientSettingAppService ClientSettingSerive => _clientSettingSerive ??= LazyServiceProvider.LazyGetRequiredService<IHelmetClientSettingAppService>();
+    protected IHelmetClientSettingAppService ClientSettingService => _clientSettingService ??= LazyServiceProvider.LazyGetRequiredService<IHelmetClientSettingAppService>();
 
     public virtual async Task OnGetAsync()
     {
-        var settingListResultDto = await ClientSettingSerive.GetAllListAsync();
+        var settingListResultDto = await ClientSettingService.GetAllListAsync();
         SettingList = settingListResultDto.Items.Select(item => new SelectListItem(item.Name, item.Id.ToString())).ToList();
         // A blank first option lets a client be saved with no setting, leaving SettingId null.
         SettingList.Insert(0, new SelectListItem("", ""));

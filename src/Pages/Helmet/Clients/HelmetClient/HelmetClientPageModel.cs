@@ -20,16 +20,16 @@ namespace Zalvotia.Ics.Helmet.Web.Pages.Helmet.Clients.HelmetClient
         public Zalvotia.Ics.Helmet.Web.Pages.Clients.HelmetClient.ViewModels.CreateEditHelmetClientViewModel ViewModel { get; set; }
         [BindProperty]
         public List<SelectListItem> SettingList { get; set; }
-        private IHelmetClientSettingAppService _clientSettingSerive;
+        private IHelmetClientSettingAppService _clientSettingService;
         /// <summary>
         /// The settings service is resolved lazily on first access and then cached in the field.
         /// </summary>
-        protected IHelmetClientSettingAppService ClientSettingSerive => _clientSettingSerive ??= LazyServiceProvider.LazyGetRequiredService<IHelmetClientSettingAppService>();
+        protected IHelmetClientSettingAppService ClientSettingService => _clientSettingService ??= LazyServiceProvider.LazyGetRequiredService<IHelmetClientSettingAppService>();
 
         public virtual async Task OnGetAsync()
         {
             // Every setting is listed, with no filter by client type.
-            var settingListResultDto = await ClientSettingSerive.GetAllListAsync();
+            var settingListResultDto = await ClientSettingService.GetAllListAsync();
             SettingList = settingListResultDto.Items.Select(item => new SelectListItem(item.Name, item.Id.ToString())).ToList();
             // The blank first entry stands for no setting selected.
             SettingList.Insert(0, new SelectListItem("", ""));
