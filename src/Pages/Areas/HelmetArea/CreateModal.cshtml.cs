@@ -1,6 +1,7 @@
 #pragma warning disable CS0436
 using Zalvotia.Ics.Helmet.Areas;
 using Zalvotia.Ics.Helmet.Areas.Dtos;
+using Zalvotia.Ics.Helmet.Enums;
 using Zalvotia.Ics.Helmet.Web.Pages.Areas.HelmetArea.ViewModels;
 using Microsoft.AspNetCore.Mvc;
 using System.Threading.Tasks;
@@ -22,8 +23,8 @@ public class CreateModalModel : HelmetPageModel
     public virtual async Task OnGetAsync()
     {
         ViewModel = new CreateEditHelmetAreaViewModel();
-        // Preselects the HelmetShape member whose numeric value is 1.
-        ViewModel.Shape = 1;
+        // Preselects the polygon shape.
+        ViewModel.Shape = (int)HelmetShape.Polygon;
         // Suggests the next free index; for example, a current maximum of 4 gives 5. The user can
         // still change it.
         ViewModel.Index = await _service.GetMaxIndexAsync() + 1;
